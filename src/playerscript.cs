@@ -15,7 +15,7 @@ public class playerscript : MonoBehaviour {
 	public Text popup ;
 	public Text gameover ;
 	public Slider slider;
-	public stcd countdown;
+	public CountdownTimer countdown;
 
 	public Color minuscolor;
 	public Color maxcolor;

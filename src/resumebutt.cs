@@ -11,7 +11,7 @@ public class resumebutt : MonoBehaviour {
 	public Slider slider;
 	public playerscript playersc;
 	public Button pausbutton;
-	public stcd countd;
+	public CountdownTimer countd;
 	public pausebutt pausesc;
 	public GameObject pausemenu;
 	public Text streak;
