@@ -14,6 +14,7 @@ public static partial class Scenes
         Engine.Register("statsscene", Stats);
         Engine.Register("credits1", Credits);
         Engine.Register("howtoplay", HowToPlay);
+        RegisterSelect();
     }
 
     static GameObject Ui(string name, float x, float y, Transform parent, params Type[] components)
@@ -120,9 +121,7 @@ public static partial class Scenes
 
     static void HowToPlay()
     {
-        Button back = Press("Back", 0, 275, null);
-        backbut toMenu = back.gameObject.AddComponent<backbut>();
-        back.onClick.AddListener(toMenu.Changescene);
+        Press("Back", 0, 275, "backbut", "Changescene");
         Picture("card", 0, 0).gameObject.AddComponent<SwipeSlider>();
     }
 }
