@@ -15,6 +15,7 @@ public static partial class Scenes
         Engine.Register("credits1", Credits);
         Engine.Register("howtoplay", HowToPlay);
         RegisterSelect();
+        RegisterGame();
     }
 
     static GameObject Ui(string name, float x, float y, Transform parent, params Type[] components)

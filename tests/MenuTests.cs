@@ -33,6 +33,8 @@ public class MenuTests : GameTest
     }
 
     [Theory]
+    [InlineData("Play", "playingscene")]
+    [InlineData("Select", "select")]
     [InlineData("Htp", "howtoplay")]
     [InlineData("Stats", "statsscene")]
     [InlineData("Credits", "credits1")]

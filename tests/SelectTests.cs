@@ -105,5 +105,7 @@ public class SelectTests : GameTest
         Image overlay = Find<Image>("overlay");
         Assert.True(overlay.enabled && overlay.color.a > 0.5f);
         Assert.Equal(0, PlayerPrefs.GetInt("sceneview"));
+        Program.Wait(0.2f);
+        Assert.Equal("playingscene", Engine.scene);
     }
 }
