@@ -71,9 +71,6 @@ namespace UnityEngine.UI
 
 namespace UnityEngine.SceneManagement
 {
-    // The scripts name this namespace; they load scenes through Application.LoadLevel.
-    public static class SceneManager
-    {
-        public static string activeSceneName { get { return Engine.scene; } }
-    }
+    // The scripts name this namespace but load scenes through Application.LoadLevel.
+    public static class SceneManager { }
 }
