@@ -13,11 +13,9 @@ namespace UnityEngine
     {
         internal bool awoken, started;
 
-        public void StartCoroutine(IEnumerator routine) { Engine.Run(new Engine.Routine { owner = this, body = routine }); }
+        public void StartCoroutine(IEnumerator routine) { Engine.Run(new Engine.Routine { body = routine }); }
 
         public void StartCoroutine_Auto(IEnumerator routine) { StartCoroutine(routine); }
-
-        public static Object Instantiate(Object original) { return Object.Instantiate(original); }
     }
 
     public class WaitForSeconds
@@ -99,7 +97,6 @@ namespace UnityEngine
     {
         internal class Routine
         {
-            public MonoBehaviour owner;
             public IEnumerator body;
             public float wakeAt;
         }
@@ -117,10 +114,9 @@ namespace UnityEngine
         public static void Register(string name, Action builder) { builders[name] = builder; }
 
         // A prefab is no part of the scene: it gets no messages and Find does not see it.
-        public static T Prefab<T>(T prefab) where T : Object
+        public static GameObject Prefab(GameObject prefab)
         {
-            GameObject go = prefab as GameObject ?? ((Component)(Object)prefab).gameObject;
-            foreach (Transform t in Tree(go.transform)) objects.Remove(t.gameObject);
+            foreach (Transform t in Tree(prefab.transform)) objects.Remove(t.gameObject);
             return prefab;
         }
 
