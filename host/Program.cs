@@ -85,8 +85,16 @@ public static class Program
 
     static string N(float f) { return f.ToString("0.##", CultureInfo.InvariantCulture); }
 
-    // The screen as text: the scene, each UI object, the countdown while shown, and in the
-    // playing scene the player and the wall pairs.
+    static string Tint(Color c)
+    {
+        return c.r == 1 && c.g == 1 && c.b == 1 && c.a == 1 ? "" : " color=" + N(c.r) + "," + N(c.g) + "," + N(c.b) + "," + N(c.a);
+    }
+
+    // Degrees about z, 0 to 360.
+    static float Turn(Quaternion q) { return (float)((Math.Atan2(q.z, q.w) * 360 / Math.PI % 360 + 360) % 360); }
+
+    // The screen as text: the scene, each UI object, the countdown while shown, each shown sprite
+    // but the walls with its particles, and in the playing scene the player, camera and wall pairs.
     public static string Screen()
     {
         StringBuilder s = new StringBuilder("== " + Engine.scene + " ==\n");
@@ -95,7 +103,7 @@ public static class Program
             Vector2 p = ((RectTransform)o.transform).anchoredPosition;
             s.Append("  " + o.name + " (" + N(p.x) + ", " + N(p.y) + ")");
             Text text = o.GetComponent<Text>();
-            if (text != null && text.enabled && text.text != "") s.Append(" \"" + text.text + "\"");
+            if (text != null && text.enabled && text.text != "") s.Append(" \"" + text.text + "\"" + Tint(text.color));
             Button button = o.GetComponent<Button>();
             if (button != null) s.Append(button.interactable ? " [button]" : " [button, disabled]");
             Slider slider = o.GetComponent<Slider>();
@@ -107,13 +115,24 @@ public static class Program
         }
         foreach (GameObject o in Engine.Objects.Where(o => o.GetComponent<TextMesh>() != null))
             if (o.GetComponent<MeshRenderer>().enabled) s.Append("  " + o.name + ": " + o.GetComponent<TextMesh>().text + "\n");
-        GameObject player = GameObject.Find("player");
+        foreach (GameObject o in Engine.Objects.Where(o => o.GetComponent<SpriteRenderer>() != null && o.GetComponent<SpriteRenderer>().enabled))
+        {
+            if (o.transform.parent != null && o.transform.parent.name == "walls") continue;
+            Vector3 p = o.transform.position;
+            float alpha = o.GetComponent<SpriteRenderer>().color.a, turn = Turn(o.transform.rotation);
+            s.Append("  " + o.name + " (" + N(p.x) + ", " + N(p.y) + ")" + (alpha < 1 ? " a=" + N(alpha) : "") + (N(turn) != "0" && N(turn) != "360" ? " turned=" + N(turn) : "") + "\n");
+            foreach (ParticleSystem particles in Engine.Objects.Where(c => c.transform.parent == o.transform).Select(c => c.GetComponent<ParticleSystem>()).Where(c => c != null))
+                s.Append("  " + particles.name + " size=" + N(particles.startSize) + " gravity=" + N(particles.gravityModifier) + "\n");
+        }
+        GameObject player = GameObject.Find("player"), camera = GameObject.Find("camera");
         if (player != null)
-            s.Append("  player y=" + N(player.transform.position.y) + " scale=" + N(player.transform.localScale.x) + "\n");
+            s.Append("  player y=" + N(player.transform.position.y) + " scale=" + N(player.transform.localScale.x)
+                + " camera=(" + N(camera.transform.position.x) + ", " + N(camera.transform.position.y) + ")\n");
         foreach (GameObject pair in Engine.Objects.Where(o => o.name == "walls"))
         {
             Transform left = pair.transform.GetChild(0), right = pair.transform.GetChild(1);
-            s.Append("  walls y=" + N(pair.transform.position.y) + " gap=" + N(right.position.x - left.position.x - 3.6f) + "\n");
+            float alpha = left.GetComponent<SpriteRenderer>().color.a;
+            s.Append("  walls y=" + N(pair.transform.position.y) + " gap=" + N(right.position.x - left.position.x - 3.6f) + (alpha < 1 ? " a=" + N(alpha) : "") + "\n");
         }
         return s.ToString().TrimEnd();
     }
