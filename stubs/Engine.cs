@@ -46,7 +46,7 @@ namespace UnityEngine
     public static class PlayerPrefs
     {
         // Integer keys in a small text file, one "key=value" a line.
-        public static string FilePath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "unity-standin", "playerprefs.txt");
+        public static string FilePath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData, Environment.SpecialFolderOption.Create), "unity-standin", "playerprefs.txt");
         static Dictionary<string, int> values;
         static string loadedFrom;
 
