@@ -90,8 +90,8 @@ public static class Program
         return c.r == 1 && c.g == 1 && c.b == 1 && c.a == 1 ? "" : " color=" + N(c.r) + "," + N(c.g) + "," + N(c.b) + "," + N(c.a);
     }
 
-    // Degrees about z, 0 to 360.
-    static float Turn(Quaternion q) { return (float)((Math.Atan2(q.z, q.w) * 360 / Math.PI % 360 + 360) % 360); }
+    // Degrees about z to two places, 0 up to 360.
+    static float Turn(Quaternion q) { return (float)(Math.Round((Math.Atan2(q.z, q.w) * 360 / Math.PI % 360 + 360) % 360, 2) % 360); }
 
     // The screen as text: the scene, each UI object, the countdown while shown, each shown sprite
     // but the walls with its particles, and in the playing scene the player, camera and wall pairs.
@@ -120,7 +120,7 @@ public static class Program
             if (o.transform.parent != null && o.transform.parent.name == "walls") continue;
             Vector3 p = o.transform.position;
             float alpha = o.GetComponent<SpriteRenderer>().color.a, turn = Turn(o.transform.rotation);
-            s.Append("  " + o.name + " (" + N(p.x) + ", " + N(p.y) + ")" + (alpha < 1 ? " a=" + N(alpha) : "") + (N(turn) != "0" && N(turn) != "360" ? " turned=" + N(turn) : "") + "\n");
+            s.Append("  " + o.name + " (" + N(p.x) + ", " + N(p.y) + ")" + (alpha < 1 ? " a=" + N(alpha) : "") + (turn != 0 ? " turned=" + N(turn) : "") + "\n");
             foreach (ParticleSystem particles in Engine.Objects.Where(c => c.transform.parent == o.transform).Select(c => c.GetComponent<ParticleSystem>()).Where(c => c != null))
                 s.Append("  " + particles.name + " size=" + N(particles.startSize) + " gravity=" + N(particles.gravityModifier) + "\n");
         }
