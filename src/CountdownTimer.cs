@@ -13,15 +13,14 @@ public class CountdownTimer : UnityEngine.MonoBehaviour
 
     public CountdownTimer()
     {
-        // Because starter is true from construction, Update starts fading the mesh on the very
-        // first frame.
-        this.starter = true;
+        // Starter is false until Countdown runs, so Update holds alpha at 1 and the first digit
+        // shows however late the countdown starts.
+        this.starter = false;
     }
 
     public virtual System.Collections.IEnumerator Start()
     {
-        // Alpha is forced back to 1 after half a second, but starter is still true, so the fade
-        // goes on from there.
+        // Alpha is forced back to 1 after half a second.
         yield return (UnityEngine.WaitForSeconds)new UnityEngine.WaitForSeconds(0.5f);
         int _a;
         UnityEngine.Color _color;

@@ -281,6 +281,17 @@ public class PlayingTests : GameTest
     }
 
     [Fact]
+    public void CountdownStartedLateShowsItsFirstDigit()
+    {
+        Load("playingscene", 2);
+        CountdownTimer timer = Find<CountdownTimer>("countdown");
+        timer.StartCoroutine(timer.Countdown());
+        Program.Wait(0.1f);
+        Assert.Equal("3", timer.countd.text);
+        Assert.True(timer.countdR.material.color.a > 0.5f);
+    }
+
+    [Fact]
     public void MenuLeavesThePausedGame()
     {
         Start(0.5f);
